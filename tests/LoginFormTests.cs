@@ -27,14 +27,14 @@ namespace Percent.Tests
             Get<TextBox>(form, "SUusername").Text = username;
             Get<TextBox>(form, "SUpassword").Text = password;
             Get<TextBox>(form, "SUpassword1").Text = password1;
-            return Click(Get<Button>(form, "SUbutton"));
+            return Answer(Get<Button>(form, "SUbutton").PerformClick);
         }
 
         private static List<string> LogIn(LoginForm form, string username, string password)
         {
             Get<TextBox>(form, "Lusername").Text = username;
             Get<TextBox>(form, "Lpassword").Text = password;
-            return Click(Get<Button>(form, "Lbutton"));
+            return Answer(Get<Button>(form, "Lbutton").PerformClick);
         }
 
         private static void ClickLink(LinkLabel link)
@@ -100,7 +100,7 @@ namespace Percent.Tests
             using (LoginForm form = ShownLoginForm())
             {
                 ClickLink(Get<LinkLabel>(form, "LtoSU"));
-                Assert.StartsWith("Password must:", Click(Get<Button>(form, "passwordClue")).Single());
+                Assert.StartsWith("Password must:", Answer(Get<Button>(form, "passwordClue").PerformClick).Single());
             }
         }
 

@@ -29,10 +29,10 @@ namespace Percent.Tests
         }
 
         /// <summary>
-        /// Clicks the button, answers each message box that follows with `answer` (else OK) and
-        /// pumps messages until `done` holds; returns the texts of the boxes.
+        /// Runs the action (a click), answers each message box that follows with `answer` (else
+        /// OK) and pumps messages until `done` holds; returns the texts of the boxes.
         /// </summary>
-        public static List<string> Click(Button button, Func<bool> done = null, string answer = "Yes")
+        public static List<string> Answer(Action action, Func<bool> done = null, string answer = "Yes")
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             List<string> texts = new List<string>();
@@ -40,7 +40,7 @@ namespace Percent.Tests
             {
                 timer.Tick += (sender, e) => AnswerMessageBoxes(texts, answer);
                 timer.Start();
-                button.PerformClick();
+                action();
                 DateTime deadline = DateTime.Now.AddSeconds(30);
                 while (done != null && !done() && DateTime.Now < deadline)
                 {
