@@ -16,6 +16,7 @@ namespace Percent.Tests
     {
         private const string SavedToDatabase = "Game was successfuly added to the database and your list!";
         private const string FillAllFields = "Please fill in all the fields! And don't forget to add a cover image!";
+        private static readonly byte[] StandInCover = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/gameapi/cover.png"));
 
         /// <summary>
         /// A new user logs in and gets the window that the program opens after a login.
@@ -99,7 +100,7 @@ namespace Percent.Tests
                 Assert.Equal(SavedToDatabase, Save(window).First());
 
                 Game stored = DatabaseConnection.Instance.GetGame("Portal 2");
-                Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/gameapi/cover.png")), stored.CoverImage);
+                Assert.Equal(StandInCover, stored.CoverImage);
                 Assert.Equal(9, Score(stored));
                 Assert.Equal(new[] { stored.ToString(), "This game is already in your list!" }, Find(window, "Portal 2", done: () => true));
             }
@@ -127,6 +128,11 @@ namespace Percent.Tests
                 Assert.Equal(new byte[] { 1, 2, 3 }, stored.CoverImage);
                 Assert.Equal(5, Score(stored));
                 Assert.False(Get<Panel>(window, "allInputs").Visible);
+
+                // The next game, found online, is stored with its own name and cover.
+                Find(window, "tetris");
+                Save(window);
+                Assert.Equal(StandInCover, DatabaseConnection.Instance.GetGame("Tetris Effect").CoverImage);
             }
         }
 

@@ -215,6 +215,7 @@ namespace Percent___Qualification_work.userControls
             gameYear.Value = 1950;
             userScore.Value = 1;
             imageName.Text = "";
+            imageBlob = null;
         }
 
         private void CloseWindow()
