@@ -168,6 +168,15 @@ namespace Percent.Tests
                 Assert.True(Get<TextBox>(window, "gameDeveloper").Enabled);
                 Assert.Equal(new[] { FillAllFields }, Save(window));
 
+                // A catalogue game declined, or already listed, is not linked by the next save.
+                string title = NewName("Declined ");
+                DatabaseConnection.Instance.addGameToDB(new Game(null, title, "Puzzle", "Studio", 2001, new byte[] { 1 }));
+                Find(window, title, "No", () => true);
+                Assert.Equal(new[] { FillAllFields }, Save(window));
+                DatabaseConnection.Instance.AddGameToUserList(Authentication.ActiveUserID, DatabaseConnection.Instance.GetGame(title).Id, 3);
+                Assert.Equal("This game is already in your list!", Find(window, title, done: () => true).Last());
+                Assert.Equal(new[] { FillAllFields }, Save(window));
+
                 Get<TextBox>(window, "gameDeveloper").Text = "Team Cherry";
                 Answer(Get<Button>(window, "backBtn").PerformClick);
                 Assert.False(Get<Panel>(window, "allInputs").Visible);

@@ -52,8 +52,13 @@ namespace Percent___Qualification_work.userControls
                             gameYear.Enabled = false;
                         }
                         else
+                        {
                             MessageBox.Show("This game is already in your list!");
+                            existingGame = null;
+                        }
                     }
+                    else
+                        existingGame = null;
                 }
                 else
                 {
