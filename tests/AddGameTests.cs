@@ -103,6 +103,16 @@ namespace Percent.Tests
                 Assert.Equal(StandInCover, stored.CoverImage);
                 Assert.Equal(9, Score(stored));
                 Assert.Equal(new[] { stored.ToString(), "This game is already in your list!" }, Find(window, "Portal 2", done: () => true));
+
+                // Found online again, it is the catalogue's game: listed already, or linked for another user.
+                FieldInfo found = typeof(addGame).GetField("newGame", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal("This game is already in your list!", Find(window, "portal", done: () => found.GetValue(window.Controls[0]) != null).Last());
+            }
+            using (Form window = ShownMainWindow())
+            {
+                Find(window, "portal");
+                Assert.Equal(new[] { "Game was successfuly added to your list!" }, Save(window));
+                Assert.Equal(1L, Query("SELECT COUNT(*) FROM games WHERE name = 'Portal 2'"));
             }
         }
 

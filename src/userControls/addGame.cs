@@ -38,8 +38,7 @@ namespace Percent___Qualification_work.userControls
                     DialogResult result = MessageBox.Show(existingGame.ToString(), "Confirm game", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.Yes)
                     {
-                        // The duplicate check runs only for catalogue games. A game found online
-                        // is not in the catalogue yet, so it cannot be in the list.
+                        // A game found online gets this check under its online name, below.
                         if (!DatabaseConnection.Instance.IsGameInList(Authentication.ActiveUserID, existingGame.Id))
                         {
                             allInputs.Visible = true;
@@ -74,6 +73,14 @@ namespace Percent___Qualification_work.userControls
 
                         if (result == DialogResult.Yes)
                         {
+                            // The online name may already be in the catalogue; saveGame_Click then links that game.
+                            existingGame = DatabaseConnection.Instance.GetGame(newGame.Name);
+                            if (existingGame != null && DatabaseConnection.Instance.IsGameInList(Authentication.ActiveUserID, existingGame.Id))
+                            {
+                                existingGame = null;
+                                MessageBox.Show("This game is already in your list!");
+                                return;
+                            }
                             backBtn.Visible = true;
                             allInputs.Visible = true;
                             gameName.Enabled = false;
