@@ -74,7 +74,6 @@ namespace Percent___Qualification_work
             // the strength test gives the same result whichever of them it reads.
             if (password != password1)
             {
-                isPasswordStrong = false;
                 MessageBox.Show("Passwords do not match!");
                 return;
             }
