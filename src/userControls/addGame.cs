@@ -130,7 +130,7 @@ namespace Percent___Qualification_work.userControls
 
         private void openFile_Click(object sender, EventArgs e)
         {
-            DialogResult result = coverImageDialog.ShowDialog();
+            coverImageDialog.ShowDialog();
         }
 
         private void coverImageDialog_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
@@ -163,8 +163,7 @@ namespace Percent___Qualification_work.userControls
             if (existingGame != null)
             {
                 // The designer limits userScore to 1–10, so the stored score stays in that range.
-                int usrScore = Convert.ToInt32(userScore.Value);
-                DatabaseConnection.Instance.AddGameToUserList(Authentication.ActiveUserID, existingGame.Id, usrScore);
+                DatabaseConnection.Instance.AddGameToUserList(Authentication.ActiveUserID, existingGame.Id, Convert.ToInt32(userScore.Value));
                 MessageBox.Show("Game was successfuly added to your list!");
 
                 ClearInputs();
