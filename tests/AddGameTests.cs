@@ -107,6 +107,13 @@ namespace Percent.Tests
                 // Found online again, it is the catalogue's game: listed already, or linked for another user.
                 FieldInfo found = typeof(addGame).GetField("newGame", BindingFlags.NonPublic | BindingFlags.Instance);
                 Assert.Equal("This game is already in your list!", Find(window, "portal", done: () => found.GetValue(window.Controls[0]) != null).Last());
+
+                // A later search drops that online result, so a declined catalogue game saves nothing.
+                string title = NewName("Catalogue ");
+                DatabaseConnection.Instance.addGameToDB(new Game(null, title, "Puzzle", "Studio", 2001, new byte[] { 1 }));
+                Find(window, title);
+                Find(window, title, "No", () => true);
+                Assert.Equal(new[] { FillAllFields }, Save(window));
             }
             using (Form window = ShownMainWindow())
             {

@@ -31,6 +31,8 @@ namespace Percent___Qualification_work.userControls
             else
             {
                 string name = gameName.Text;
+                // A new search drops the last one's online result, which a save could otherwise store again.
+                newGame = null;
                 existingGame = DatabaseConnection.Instance.GetGame(name);
 
                 if (existingGame != null)
